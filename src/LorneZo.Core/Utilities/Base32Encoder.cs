@@ -25,7 +25,7 @@ namespace LorneZo.Core.Utilities
                     if (next < data.Length)
                     {
                         buffer <<= 8;
-                        buffer |= data[next++] & 0xFF;
+                        buffer |= data[next++];
                         bitsLeft += 8;
                     }
                     else
